@@ -266,8 +266,6 @@ public class Wheelmovement : MonoBehaviour
 
             sfx.instance.Toysoundbroken();
             Destroy(other.gameObject);
-            // All six mouse tags activate the same mouseobjects instance; mouseobjects1 to
-            // mouseobjects5 are not touched by this method.
             mouseobjects.SetActive(true);
 
         }
@@ -277,7 +275,7 @@ public class Wheelmovement : MonoBehaviour
 
             sfx.instance.Toysoundbroken();
             Destroy(other.gameObject);
-            mouseobjects.SetActive(true);
+            mouseobjects1.SetActive(true);
 
         }
 
@@ -286,7 +284,7 @@ public class Wheelmovement : MonoBehaviour
 
             sfx.instance.Toysoundbroken();
             Destroy(other.gameObject);
-            mouseobjects.SetActive(true);
+            mouseobjects2.SetActive(true);
 
         }
 
@@ -295,7 +293,7 @@ public class Wheelmovement : MonoBehaviour
 
             sfx.instance.Toysoundbroken();
             Destroy(other.gameObject);
-            mouseobjects.SetActive(true);
+            mouseobjects3.SetActive(true);
 
         }
 
@@ -304,7 +302,7 @@ public class Wheelmovement : MonoBehaviour
 
             sfx.instance.Toysoundbroken();
             Destroy(other.gameObject);
-            mouseobjects.SetActive(true);
+            mouseobjects4.SetActive(true);
 
         }
 
@@ -313,7 +311,7 @@ public class Wheelmovement : MonoBehaviour
 
             sfx.instance.Toysoundbroken();
             Destroy(other.gameObject);
-            mouseobjects.SetActive(true);
+            mouseobjects5.SetActive(true);
 
         }
 
