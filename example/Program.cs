@@ -57,7 +57,7 @@ public class Scene
     /// Makes an object with that tag at a position of its own, delivers the contact both ways as the
     /// physics would, then ends the frame.
     /// </summary>
-    public GameObject Roll(string tag)
+    public void Roll(string tag)
     {
         var prop = new GameObject(tag) { tag = tag };
         prop.transform.position = new Vector3(++props, 0, 0);
@@ -67,6 +67,5 @@ public class Scene
         wheel.SendMessage("OnTriggerStay", collider);
         prop.SendMessage("OnTriggerEnter", wheelCollider);
         Engine.EndFrame(0.1f);
-        return prop;
     }
 }

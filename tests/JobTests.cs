@@ -35,9 +35,8 @@ public class JobTests
     [Fact]
     public void ADestroyedPropIsStillReadInTheSameCall()
     {
-        scene.Roll("Candy");
         scene.Roll("rubix");
-        Assert.Contains("spawn rubixobjects(Clone) at (2, 0, 0)", Printed());
+        Assert.Contains("spawn rubixobjects(Clone) at (1, 0, 0)", Printed());
         Assert.Contains("destroy rubix\n", Printed());
     }
 
