@@ -125,7 +125,7 @@ public class Wheelmovement : MonoBehaviour
 
         if (other.gameObject.CompareTag("spikes"))
         {
-            sfx.instance.tyrepunctrue();
+            sfx.instance.tyrepuncture();
         }
 
         if (other.gameObject.CompareTag("Tomato"))

@@ -35,7 +35,7 @@ public class sfx : MonoBehaviour
         source.PlayOneShot(Rubix);
     }
 
-    public void tyrepunctrue()
+    public void tyrepuncture()
     {
         source.PlayOneShot(Tyrepuncture);
     }

@@ -102,7 +102,7 @@ public class JobTests
         var started = Printed().Length;
         player.Candybrokesound();
         player.Rubixcube();
-        player.tyrepunctrue();
+        player.tyrepuncture();
         player.Squeezesound();
         player.Toysoundbroken();
         player.ballonsound();
