@@ -10,7 +10,7 @@ public class Wheeltrackprint : MonoBehaviour
 	public GameObject WheeltrackWhite;
     void Start()
     {
-		// All tracks start hidden; the shown code never turns them off again, so once a colour is
+		// All tracks start hidden; nothing turns them off again, so once a colour is
 		// touched its track stays visible.
 		WheeltrackBlue.SetActive(false);
 		WheeltrackRed.SetActive(false);
